@@ -28,7 +28,7 @@ namespace RPC
                 f.ShowDialog();
                 // An empty password after the dialog means no login took place, so the program
                 // ends.
-                if (staticApp.Admin_Pass == "") { MessageBox.Show("没有登录"); Application.Exit(); return; }
+                if (staticApp.Admin_Pass == "") { MessageBox.Show("没有登录"); ExitOK = true; Application.Exit(); return; }
             }
             sBar.Items[0].Text = staticFtp.FtpName + "(" + staticFtp.FtpUrl+  ")";
             sBar.Items[1].Text = staticApp.Admin_Name;

@@ -469,6 +469,41 @@ namespace RPC
 
          internal static void LoadDataInLV(string p, ListView lvFile)
         {
+            lvFile.Items.Clear();
+            DataTable dt = Rt(p);
+            if (dt != null)
+            {
+                // The first column names and heads each row; the others follow as sub-items.
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    ListViewItem l = new ListViewItem(dt.Rows[i][0].ToString().Trim());
+                    l.Name = l.Text;
+                    for (int c = 1; c < dt.Columns.Count; c++) l.SubItems.Add(dt.Rows[i][c].ToString().Trim());
+                    lvFile.Items.Add(l);
+                }
+                dt.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 删除当前站点的目录列表
+        /// </summary>
+        internal static void DeleteLookDirsInDataBase()
+        {
+            RunSql("Delete * from FtpDirLib where ftpName=?", staticFtp.FtpName);
+        }
+
+        /// <summary>
+        /// 保存当前站点的上传目录
+        /// </summary>
+        internal static bool SaveLocaDirInDataBase(string name, string path, string port, string ftpdir, int auto)
+        {
+            string p = Rk("Select * from LocaDirLib where dirName=?", "dirName", name);
+            if (p == "")
+                return RunSql(@"Insert into LocaDirLib (dirName,dirpath,printport,ftpDirname,FtpName,AutoAddInFileList) Values (?,?,?,?,?,?)",
+                    name, path, port, ftpdir, staticFtp.FtpName, auto);
+            return RunSql(@"Update LocaDirLib Set dirpath=?,printport=?,ftpDirname=?,FtpName=?,AutoAddInFileList=? where dirName=?",
+                path, port, ftpdir, staticFtp.FtpName, auto, name);
         }
 
          internal static bool SaveFtpInMDB(string name, string url, string user, string pass, string test)
