@@ -278,7 +278,7 @@ namespace RPC
                         string fFF = "";
                         for (int ds = 0; ds < fi.Length; ds++)
                         {
-                            fFF = fi[ds].Substring(fi[ds].LastIndexOf('\\') + 1);
+                            fFF = System.IO.Path.GetFileName(fi[ds]);
                             // A file counts as new only when no FileLib row has the same file
                             // name, in any folder or for any user.
                             ify = staticData.Rk("Select * from FileLib where fName='" + SqlText(fFF) + "'", "fid");

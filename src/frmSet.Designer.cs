@@ -237,6 +237,7 @@ namespace RPC
             // 
             // chkFtpDirs
             // 
+            this.chkFtpDirs.CheckOnClick = true;
             this.chkFtpDirs.Location = new System.Drawing.Point(440, 40);
             this.chkFtpDirs.Name = "chkFtpDirs";
             this.chkFtpDirs.Size = new System.Drawing.Size(180, 116);

@@ -24,9 +24,14 @@ namespace RPC
         private void frmSet_Load(object sender, EventArgs e)
         {
             staticFtp.LoadFTPNow(lvFtp);
-            txtFtpName.Text = staticFtp.FtpName;
-            txtFtpUrl.Text = staticFtp.FtpUrl;
-            if (lvFtp.Items.Count > 0) txtFtpUser.Text = lvFtp.Items[0].SubItems[1].Text;
+            System.Data.DataRow dr = staticData.Rr("Select * from FtpLIB where fname=(Select StartFtpName from StartLib where ID='belvenix')");
+            if (dr != null)
+            {
+                txtFtpName.Text = dr["fname"].ToString().Trim();
+                txtFtpUrl.Text = dr["furl"].ToString().Trim();
+                txtFtpUser.Text = dr["fuser"].ToString().Trim();
+                txtFtpPass.Text = dr["fpass"].ToString().Trim();
+            }
             LoadFtpDirs();
             staticPrint.GetPrintList(cmbPrintName);
             staticPrint.LoadPrintList(lvPrint);

@@ -115,9 +115,12 @@ namespace RPC.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
-        public static void Click(object o, string handler)
+        /// <summary>
+        /// Runs a handler as a click would, and returns the texts of the messages it showed.
+        /// </summary>
+        public static List<string> Click(object o, string handler)
         {
-            Call(o, handler, o, EventArgs.Empty);
+            return Answer(() => Call(o, handler, o, EventArgs.Empty));
         }
 
         public static T Get<T>(object o, string field)
