@@ -6,10 +6,14 @@ namespace RPC
     public partial class frmSet : Form
     {
         /// <summary>
+        /// The current print site's name, as the rows below are kept under it.
+        /// </summary>
+        const string CurrentSite = "(Select StartFtpName from StartLib where ID='belvenix')";
+        /// <summary>
         /// The site folders ticked for the current print site.
         /// </summary>
-        const string LookDirsSql = "Select * from FtpDirLib where look=1 and ftpName=(Select StartFtpName from StartLib where ID='belvenix')";
-        const string LocaDirsSql = "Select dirName,dirpath,printport,ftpDirname,AutoAddInFileList from LocaDirLib where FtpName=(Select StartFtpName from StartLib where ID='belvenix')";
+        const string LookDirsSql = "Select * from FtpDirLib where look=1 and ftpName=" + CurrentSite;
+        const string LocaDirsSql = "Select dirName,dirpath,printport,ftpDirname,AutoAddInFileList from LocaDirLib where FtpName=" + CurrentSite;
 
         public frmSet()
         {
@@ -24,7 +28,7 @@ namespace RPC
         private void frmSet_Load(object sender, EventArgs e)
         {
             staticFtp.LoadFTPNow(lvFtp);
-            System.Data.DataRow dr = staticData.Rr("Select * from FtpLIB where fname=(Select StartFtpName from StartLib where ID='belvenix')");
+            System.Data.DataRow dr = staticData.Rr("Select * from FtpLIB where fname=" + CurrentSite);
             if (dr != null)
             {
                 txtFtpName.Text = dr["fname"].ToString().Trim();
