@@ -17,9 +17,7 @@ namespace RPC.Tests
 
         public void Dispose()
         {
-            if (main == null) return;
-            Ui.Set(main, "ExitOK", true);
-            main.Dispose();
+            Ui.Close(main);
         }
 
         /// <summary>

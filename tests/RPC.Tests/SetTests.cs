@@ -18,9 +18,7 @@ namespace RPC.Tests
         public void Dispose()
         {
             if (set != null) set.Dispose();
-            if (main == null) return;
-            Ui.Set(main, "ExitOK", true);
-            main.Dispose();
+            Ui.Close(main);
         }
 
         frmSet Open(bool withSite)

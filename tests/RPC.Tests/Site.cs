@@ -123,6 +123,16 @@ namespace RPC.Tests
             return Answer(() => Call(o, handler, o, EventArgs.Empty));
         }
 
+        /// <summary>
+        /// Closes a main window for real: its own closing would only hide it to the tray.
+        /// </summary>
+        public static void Close(frmClient main)
+        {
+            if (main == null) return;
+            Set(main, "ExitOK", true);
+            main.Dispose();
+        }
+
         public static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
