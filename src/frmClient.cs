@@ -17,8 +17,7 @@ namespace RPC
 
         /// <summary>
         /// This is also called again after the login and settings dialogs close, so every step here
-        /// runs again. Because toolLookDir_Click toggles, a repeated call flips monitoring instead
-        /// of forcing it on.
+        /// runs again. toolLookDir_Click toggles, so it is called only while monitoring is off.
         /// </summary>
         private void frmClient_Load(object sender, EventArgs e)
         {
@@ -38,9 +37,10 @@ namespace RPC
             // setSetupDATA must run before this check.
             if (StaticSteup.UserState >= 0)
             {
-                if (staticData.GetStartValue("AutoLookLock") == "1") { toolLookDir_Click(sender, e); }
+                if (staticData.GetStartValue("AutoLookLock") == "1" && !timeLookDir.Enabled) { toolLookDir_Click(sender, e); }
                 staticPrint.LoadPrintList(cmbPrinter);
                 string[] s = staticData.RkA("Select * from FtpDirLib where ftpname='" + SqlText(staticFtp.FtpName) + "' and look=1", "dirname");
+                cmbFtpDir.Items.Clear();
                 if (s != null) cmbFtpDir.Items.AddRange(s);
                 AddFileListInLV();
             }
@@ -361,9 +361,9 @@ namespace RPC
             }
             timeLookUpdate.Enabled = false;
             int i = -1;
-            // Picks the first row not marked 已上传, so rows marked 重名不上传 are tried again on every
-            // tick.
-            for (int ic = 0; ic < lvFileList.Items.Count; ic++ )if (lvFileList.Items[ic].SubItems[8].Text != "已上传")
+            // Picks the first row still marked 未上传; rows marked 重名不上传 or 上传失败 wait for the
+            // next reload of the list.
+            for (int ic = 0; ic < lvFileList.Items.Count; ic++ )if (lvFileList.Items[ic].SubItems[8].Text == "未上传")
                 {
                     i = ic;
                     break;
@@ -377,6 +377,7 @@ namespace RPC
                 lvFileList.Items[fid].ForeColor = Color.ForestGreen;
                 SetMess(fid + "上传成功!");
             }
+            else if (lvFileList.Items[fid].SubItems[8].Text == "未上传") lvFileList.Items[fid].SubItems[8].Text = "上传失败";
             timeLookUpdate.Enabled = true;
         }
 
@@ -469,8 +470,8 @@ namespace RPC
         }
 
         /// <summary>
-        /// Deletes the local file, then the row. Once the path resolves it returns true whatever
-        /// those two calls return.
+        /// Deletes the local file, then the row. Once the path resolves it returns whether the row
+        /// was deleted.
         /// </summary>
         private bool DeleteFileAndListFromDataBase(string fid)
         {
@@ -485,8 +486,8 @@ namespace RPC
                 fn += "\\" + sr["fname"].ToString().Trim();
             }
             staticFile.DeleteFile(fn);
-            staticData.RunSql("Delete * from FileLIB where fid='" + SqlText(fid) + "'");
-            d = true;
+            d = staticData.RunSql("Delete * from FileLIB where fid='" + SqlText(fid) + "'");
+            if (!d) MessageBox.Show(staticData.LastErrorString, "出错");
             return d;
         }
 

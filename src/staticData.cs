@@ -370,8 +370,7 @@ namespace RPC
                     string furl=dt["fdir"].ToString().Trim()+"\\"+dt["FILE"].ToString().Trim();
                     staticFtp.DeleteFile(furl);
                 }
-                staticData.RunSql("Delete * from Filelib where fid=?", fid);
-                return true;
+                return staticData.RunSql("Delete * from Filelib where fid=?", fid);
             }
             return false;
         }

@@ -71,11 +71,11 @@ namespace RPC
             bool res = false;
             try
             {
-                FileStream fs = new FileStream(file, mode);
+                using (FileStream fs = new FileStream(file, mode)) {
                 char[] ccs = dat.ToCharArray();
                 byte[] bbs = Encoding.Default.GetBytes(ccs, 0, ccs.Length);
                 fs.Write(bbs, 0 , bbs.Length);
-                fs.Close(); fs.Dispose(); res = true;
+                fs.Close(); fs.Dispose(); res = true; }
 
             }
             catch { }
@@ -89,11 +89,11 @@ namespace RPC
             {
                 // Create truncates an existing file. A missing folder makes the write fail and
                 // return false.
-                FileStream fs = new FileStream(file, FileMode.Create);
+                using (FileStream fs = new FileStream(file, FileMode.Create)) {
                 char[] ccs = dat.ToCharArray();
                 byte[] bbs = Encoding.Default.GetBytes(ccs, 0, ccs.Length);
                 fs.Write(bbs, 0, bbs.Length);
-                fs.Close(); fs.Dispose(); res = true;
+                fs.Close(); fs.Dispose(); res = true; }
 
             }
             catch { }
@@ -157,10 +157,12 @@ namespace RPC
             try
             {
                 p.Start();
+                p.BeginErrorReadLine();
                 p.StandardInput.WriteLine(commandText);
                 p.StandardInput.WriteLine("exit ");
-                // Output is read to the end before WaitForExit, so a full output pipe cannot stall
-                // the child. On failure the exception message is returned in place of output.
+                // Error output is drained in the background and output is read to the end before
+                // WaitForExit, so a full pipe cannot stall the child. On failure the exception
+                // message is returned in place of output.
                 output = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
                 p.Close();

@@ -182,7 +182,7 @@ namespace RPC
                         A = A.Trim().ToLower();
                         if (A != "")
                         {
-                            if(ccc.IndexOf(A.Substring(A.Length-3))>=0)
+                            if(A.Length >= 3 && ccc.IndexOf(A.Substring(A.Length-3))>=0)
                             {
                                     list += A + "|";
                             }
@@ -219,7 +219,7 @@ namespace RPC
                 reqFTP.Credentials = new NetworkCredential(_FtpUser, _FtpPass);
                 reqFTP.Method = WebRequestMethods.Ftp.DownloadFile;
                 reqFTP.UseBinary = true;
-                FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
+                using (FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse()) {
                 Stream ftpStream = response.GetResponseStream();
                 long cl = response.ContentLength;
                 int bufferSize = 2048;
@@ -227,7 +227,7 @@ namespace RPC
                 long recSize = 0;
                 byte[] buffer = new byte[bufferSize];//ftp文件流
                 readCount = ftpStream.Read(buffer, 0, bufferSize);
-                FileStream outputStream = new FileStream(filep, FileMode.Create);
+                using (FileStream outputStream = new FileStream(filep, FileMode.Create)) {
                 while (readCount > 0)
                 {
                     outputStream.Write(buffer, 0, readCount);
@@ -236,7 +236,7 @@ namespace RPC
                 }
                 ftpStream.Close();
                 outputStream.Close();
-                response.Close();
+                response.Close(); } }
                 aa = true;
             }
             catch (Exception err)
@@ -437,6 +437,7 @@ namespace RPC
                 {
                     LastErrorString = err.ToString(); aa= false;
                 }
+                finally { fs.Close(); }
             }
             catch (Exception err)
             {

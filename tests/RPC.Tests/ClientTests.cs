@@ -86,6 +86,24 @@ namespace RPC.Tests
         }
 
         [Fact]
+        public void AutoUploadPassesOverRowsThatClashOrFailAndUploadsTheNext()
+        {
+            frmClient f = Open();
+            foreach (string n in new[] { "a.prn", "b.prn", "c.prn" }) File.WriteAllText(Path.Combine(up, n), n);
+            Scan(f);
+            ListViewItem[] rows = List(f).Items.Cast<ListViewItem>().ToArray();
+            string file = staticData.Rk("Select * from FileLib where fid='" + rows[0].Name + "'", "FILE");
+            File.WriteAllText(Path.Combine(site.Root, "PrinterPrn", rows[0].Name + "`" + file), "other");
+            File.Delete(Path.Combine(up, rows[1].Text));
+            Ui.Click(f, "toolLookUpdate_Click");
+            int errors = 0;
+            for (int t = 0; t < 3; t++) errors += Ui.Click(f, "timeLookUpdate_Tick").Count;
+            Assert.Equal(1, errors);
+            Assert.Equal("重名不上传", rows[0].SubItems[8].Text);
+            Assert.Equal("已上传", rows[2].SubItems[8].Text);
+        }
+
+        [Fact]
         public void HandUploadSendsTheSelectedRowAndRefusesANameAlreadyThere()
         {
             frmClient f = Open();
