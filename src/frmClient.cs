@@ -381,14 +381,14 @@ namespace RPC
             timeLookUpdate.Enabled = true;
         }
 
-        private void SetMess(string p)
+        private void SetMess(string message)
         {
-            this.toolMessage.Text = p;
+            this.toolMessage.Text = message;
         }
 
-        private void UpdateState(bool p)
+        private void UpdateState(bool busy)
         {
-            this.sBarPress.Visible = p;
+            this.sBarPress.Visible = busy;
         }
 
         /// <summary>

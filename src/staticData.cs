@@ -420,11 +420,11 @@ namespace RPC
         /// <summary>
         /// 更新启动表
         /// </summary>
-        /// <param name="p"></param>
-        /// <param name="p_2"></param>
-        internal static void SetStartValue(string p, string p_2)
+        /// <param name="name"></param>
+        /// <param name="value"></param>
+        internal static void SetStartValue(string name, string value)
         {
-            string cmd="Update StartLib Set "+p+"="+p_2+" where id='belvenix'";
+            string cmd="Update StartLib Set "+name+"="+value+" where id='belvenix'";
             RunSql(cmd);
         }
 
@@ -466,10 +466,10 @@ namespace RPC
             RunSql(cmd, staticFtp.FtpName, dir, look);
         }
 
-         internal static void LoadDataInLV(string p, ListView lvFile)
+         internal static void LoadDataInLV(string sql, ListView lvFile)
         {
             lvFile.Items.Clear();
-            DataTable dt = Rt(p);
+            DataTable dt = Rt(sql);
             if (dt != null)
             {
                 // The first column names and heads each row; the others follow as sub-items.

@@ -452,17 +452,17 @@ namespace RPC
         /// 设置ftp数据
         /// </summary>
         /// <param name="name"></param>
-        /// <param name="p"></param>
-        /// <param name="p_2"></param>
-        /// <param name="p_3"></param>
-        /// <param name="p_4"></param>
-        internal static void SetFtpData(string name, string p, string p_2, string p_3, bool p_4)
+        /// <param name="url"></param>
+        /// <param name="user"></param>
+        /// <param name="pass"></param>
+        /// <param name="state"></param>
+        internal static void SetFtpData(string name, string url, string user, string pass, bool state)
         {
             _FtpName = name;
-            _FtpUrl = p;
-            _FtpUser = p_2;
-            _FtpPass = p_3;
-            _FtpState = p_4;
+            _FtpUrl = url;
+            _FtpUser = user;
+            _FtpPass = pass;
+            _FtpState = state;
         }
 
         internal static bool LogInFtpFromClient(string user,string pass)
