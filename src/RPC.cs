@@ -44,7 +44,7 @@ namespace RPC
                     {
                         for (int ii = 0; ii < jj; ii++)
                         {
-                            Lv.Columns[ii].Width = int.Parse(vsi[ii].ToString());
+                            Lv.Columns[ii].Width = int.Parse(vsi[ii]);
                         }
                     }
                     finally
@@ -241,7 +241,7 @@ namespace RPC
             string[] result = new string[PaperSizes.Length];
             // Each WMI paper code is used as an index into the table above. For example, code 22
             // gives "A4".
-            for (int i = 0; i < PaperSizes.Length; i++) result[i] = PaperSizeList[int.Parse(PaperSizes[i].ToString())];
+            for (int i = 0; i < PaperSizes.Length; i++) result[i] = PaperSizeList[PaperSizes[i]];
 
             return result;
         }

@@ -97,7 +97,7 @@ namespace RPC
 
         internal static string GetMeTitle()
         {
-          return  "Remote Printing Assistant Client-[" + staticFtp.FtpName + "]-Ver" + Application.ProductVersion.ToString();
+          return  "Remote Printing Assistant Client-[" + staticFtp.FtpName + "]-Ver" + Application.ProductVersion;
         }
 
         /// <summary>
@@ -138,9 +138,8 @@ namespace RPC
         {
             // Status slot 2 receives the caption from before it changes.
             timeLookDir.Enabled = !timeLookDir.Enabled;
-            bool OK = timeLookDir.Enabled;
             sBar.Items[2].Text = toolLookDir.Text;
-            if (OK) toolLookDir.Text = "停止监视"; else toolLookDir.Text = "监视目录";
+            if (timeLookDir.Enabled) toolLookDir.Text = "停止监视"; else toolLookDir.Text = "监视目录";
         }
 
         /// <summary>
@@ -342,9 +341,8 @@ namespace RPC
         private void toolLookUpdate_Click(object sender, EventArgs e)
         {
             timeLookUpdate.Enabled = !timeLookUpdate.Enabled;
-            bool OK = timeLookUpdate.Enabled;
             sBar.Items[3].Text = toolLookUpdate.Text;
-            if (OK) toolLookUpdate.Text = "停止监视"; else toolLookUpdate.Text = "自动上传";
+            if (timeLookUpdate.Enabled) toolLookUpdate.Text = "停止监视"; else toolLookUpdate.Text = "自动上传";
         }
 
         /// <summary>
@@ -438,8 +436,7 @@ namespace RPC
             // first selected row is uploaded.
             timeLookUpdate.Enabled = false;
             toolLookUpdate.Text = "自动上传";
-            int iconut = lvFileList.SelectedItems.Count;
-            if (iconut <= 0) return;
+            if (lvFileList.SelectedItems.Count <= 0) return;
             string fid = lvFileList.SelectedItems[0].Name;
             if (UpdateFileFromDataBase(fid))
             {

@@ -192,7 +192,7 @@ namespace RPC
             AddParams(cmd, args);
             try
             {
-                int I = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 rc = true;
             }
             catch (Exception E)
@@ -205,8 +205,7 @@ namespace RPC
 
         internal static void LoadDataInCmb(string sql, string name, ComboBox cmb)
         {
-            DataTable dt; 
-            dt= Rt(sql);
+            DataTable dt = Rt(sql);
             if (dt != null)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -224,8 +223,7 @@ namespace RPC
         private static string guid()
         {
             string gname = Guid.NewGuid().ToString()+Guid.NewGuid().ToString(); 
-            string gname2 = gname.Replace("-", ""); 
-            return gname2; 
+            return gname.Replace("-", ""); 
         }
 
         /// <summary>
@@ -304,8 +302,7 @@ namespace RPC
         internal static bool SaveFileListInDataBase(string onelist,string dir)
         {
             string rc = "";
-            string c = onelist;
-            string[] a=c.Split('`');
+            string[] a=onelist.Split('`');
             string fid = "";
             string ft = "";
             bool isok = false;

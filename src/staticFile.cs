@@ -72,10 +72,9 @@ namespace RPC
             try
             {
                 using (FileStream fs = new FileStream(file, mode)) {
-                char[] ccs = dat.ToCharArray();
-                byte[] bbs = Encoding.Default.GetBytes(ccs, 0, ccs.Length);
+                byte[] bbs = Encoding.Default.GetBytes(dat);
                 fs.Write(bbs, 0 , bbs.Length);
-                fs.Close(); fs.Dispose(); res = true; }
+                res = true; }
 
             }
             catch { }
@@ -90,10 +89,9 @@ namespace RPC
                 // Create truncates an existing file. A missing folder makes the write fail and
                 // return false.
                 using (FileStream fs = new FileStream(file, FileMode.Create)) {
-                char[] ccs = dat.ToCharArray();
-                byte[] bbs = Encoding.Default.GetBytes(ccs, 0, ccs.Length);
+                byte[] bbs = Encoding.Default.GetBytes(dat);
                 fs.Write(bbs, 0, bbs.Length);
-                fs.Close(); fs.Dispose(); res = true; }
+                res = true; }
 
             }
             catch { }

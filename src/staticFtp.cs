@@ -121,8 +121,7 @@ namespace RPC
             {
                 try
                 {
-                    string dir = dirname;
-                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri(dir));
+                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri(dirname));
                     request.Credentials = new NetworkCredential(_FtpUser, _FtpPass);
                     request.Method = WebRequestMethods.Ftp.ListDirectory;
                     FtpWebResponse response = (FtpWebResponse)request.GetResponse();
@@ -221,10 +220,8 @@ namespace RPC
                 reqFTP.UseBinary = true;
                 using (FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse()) {
                 Stream ftpStream = response.GetResponseStream();
-                long cl = response.ContentLength;
                 int bufferSize = 2048;
                 int readCount;
-                long recSize = 0;
                 byte[] buffer = new byte[bufferSize];//ftp文件流
                 readCount = ftpStream.Read(buffer, 0, bufferSize);
                 using (FileStream outputStream = new FileStream(filep, FileMode.Create)) {
@@ -232,7 +229,6 @@ namespace RPC
                 {
                     outputStream.Write(buffer, 0, readCount);
                     readCount = ftpStream.Read(buffer, 0, bufferSize);
-                    recSize += bufferSize;
                 }
                 ftpStream.Close();
                 outputStream.Close();
@@ -261,7 +257,7 @@ namespace RPC
                     request.Method = WebRequestMethods.Ftp.DeleteFile;
                     FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                     StreamReader stream = new StreamReader(response.GetResponseStream(), System.Text.Encoding.Default);
-                    string A = stream.ReadLine();
+                    stream.ReadLine();
                     stream.Close();
                     stream.Dispose(); response.Close();
                     Res = true;
@@ -286,8 +282,7 @@ namespace RPC
             {
                 try
                 {
-                    string dir = _FtpUrl;
-                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri(dir));
+                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri(_FtpUrl));
                     request.Credentials = new NetworkCredential(_FtpUser, _FtpPass);
                     request.Method = WebRequestMethods.Ftp.ListDirectoryDetails;
                     FtpWebResponse response = (FtpWebResponse)request.GetResponse();
@@ -347,7 +342,7 @@ namespace RPC
                     request.Method = WebRequestMethods.Ftp.MakeDirectory;
                     FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                     StreamReader stream = new StreamReader(response.GetResponseStream(), System.Text.Encoding.Default);
-                    string A = stream.ReadLine();
+                    stream.ReadLine();
                     stream.Close();
                     stream.Dispose(); response.Close();
                     Res = true;
@@ -482,8 +477,7 @@ namespace RPC
                 FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
                 Stream ftpStream = response.GetResponseStream();
                 byte[] buffer = new byte[2048];//ftp文件流
-                int readCount = 0;
-                readCount = ftpStream.Read(buffer, 0, 2048);
+                int readCount = ftpStream.Read(buffer, 0, 2048);
                 string ccc = System.Text.Encoding.Default.GetString(buffer,0,readCount);
                 ftpStream.Close();
                 response.Close();
