@@ -30,21 +30,21 @@ namespace RPC
                 string lvs = staticFile.ReadTextFile(m);
                 // An empty file still splits into one empty entry, so this test always passes.
                 // int.Parse then throws on it, and the outer catch leaves every width unchanged.
-                string[] vsi = (lvs.Length > 0) ? lvs.Split(',') : "".Split(',');
-                if (vsi.Length > 0)
+                string[] widths = (lvs.Length > 0) ? lvs.Split(',') : "".Split(',');
+                if (widths.Length > 0)
                 {
                     System.Windows.Forms.View OLDLVS = Lv.View;
                     Lv.View = System.Windows.Forms.View.Details;//临时
                     // Only the shorter of the two lists is applied. For example, 5 saved widths
                     // and 3 columns set only the first 3, and 2 saved widths for 4 columns leave
                     // the last 2 as they are.
-                    int jj = (vsi.Length > Lv.Columns.Count) ? Lv.Columns.Count : vsi.Length;
+                    int jj = (widths.Length > Lv.Columns.Count) ? Lv.Columns.Count : widths.Length;
 
                     try
                     {
                         for (int ii = 0; ii < jj; ii++)
                         {
-                            Lv.Columns[ii].Width = int.Parse(vsi[ii]);
+                            Lv.Columns[ii].Width = int.Parse(widths[ii]);
                         }
                     }
                     finally
@@ -69,10 +69,10 @@ namespace RPC
                     // This path must match the one in loadLvSize. Lists with the same Name share
                     // one file.
                     string m = staticFile.AppPath + "\\FMTData\\LV" + LV.Name + ".Data";
-                    string[] str9 = new string[LV.Columns.Count];
-                    for (int i = 0; i < LV.Columns.Count; i++) str9[i] = LV.Columns[i].Width.ToString();
+                    string[] widths = new string[LV.Columns.Count];
+                    for (int i = 0; i < LV.Columns.Count; i++) widths[i] = LV.Columns[i].Width.ToString();
                     // The format is "120,80,200", one width per column in column order.
-                    string sls = string.Join(",", str9);
+                    string sls = string.Join(",", widths);
                     staticFile.SaveTextFile(m, sls);
                 }
                 catch { }

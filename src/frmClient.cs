@@ -190,7 +190,7 @@ namespace RPC
             this.lvFileList.Items.Clear();
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                bool OKK = dt.Rows[i]["updateok"].ToString().Trim() == "1";
+                bool uploaded = dt.Rows[i]["updateok"].ToString().Trim() == "1";
                 ListViewItem l = new ListViewItem();
                 l.Name = dt.Rows[i]["fid"].ToString().Trim();
                 l.Text = dt.Rows[i]["fName"].ToString().Trim();
@@ -201,8 +201,8 @@ namespace RPC
                 l.SubItems.Add(dt.Rows[i]["fdate"].ToString().Trim());
                 l.SubItems.Add(dt.Rows[i]["fport"].ToString().Trim());
                 l.SubItems.Add(dt.Rows[i]["fuser"].ToString().Trim());
-                l.SubItems.Add(  OKK ?"已上传"   :"未上传");
-                l.ForeColor = OKK ? Color.ForestGreen : Color.Black;
+                l.SubItems.Add(  uploaded ?"已上传"   :"未上传");
+                l.ForeColor = uploaded ? Color.ForestGreen : Color.Black;
                 // Only prn and prt have their own icons in imgForLv; every other type uses "file".
                 if (dt.Rows[i]["ftype"].ToString().Trim() == "prn" || dt.Rows[i]["ftype"].ToString().Trim() =="prt")
                     l.ImageKey = dt.Rows[i]["ftype"].ToString().Trim();
@@ -272,26 +272,26 @@ namespace RPC
                     {
 
                         string[] fi = staticFile.GetDirFileList(path1, sd[c]);
-                        string ify = "";
-                        string fNN = "";
-                        string fFF = "";
+                        string fid = "";
+                        string pageSize = "";
+                        string fileName = "";
                         for (int ds = 0; ds < fi.Length; ds++)
                         {
-                            fFF = System.IO.Path.GetFileName(fi[ds]);
+                            fileName = System.IO.Path.GetFileName(fi[ds]);
                             // A file counts as new only when no FileLib row has the same file
                             // name, in any folder or for any user.
-                            ify = staticData.Rk("Select * from FileLib where fName='" + SqlText(fFF) + "'", "fid");
-                            if (ify == "")//新文件
+                            fid = staticData.Rk("Select * from FileLib where fName='" + SqlText(fileName) + "'", "fid");
+                            if (fid == "")//新文件
                             {
-                                fNN = staticData.Rk("select * from printerlib where port='" + SqlText(ld.Rows[i]["printport"].ToString()) + "'", "pagesize");
+                                pageSize = staticData.Rk("select * from printerlib where port='" + SqlText(ld.Rows[i]["printport"].ToString()) + "'", "pagesize");
                                 // If the port has no printerlib row, the values default to A4 and
                                 // "page".
-                                if (fNN == "") fNN = "A4";
-                                string fNNk = staticData.Rk("select * from printerlib where port='" + SqlText(ld.Rows[i]["printport"].ToString()) + "'", "pagetype");
-                                if (fNNk == "") fNNk = "page";
+                                if (pageSize == "") pageSize = "A4";
+                                string pageType = staticData.Rk("select * from printerlib where port='" + SqlText(ld.Rows[i]["printport"].ToString()) + "'", "pagetype");
+                                if (pageType == "") pageType = "page";
                                 // The new fid is "f" + GetGuid(7) + "." + extension, keeping the
                                 // extension of the local file.
-                                ify = "f" + staticData.GetGuid(7) + "." + fi[ds].Substring(fi[ds].LastIndexOf('.') + 1);
+                                fid = "f" + staticData.GetGuid(7) + "." + fi[ds].Substring(fi[ds].LastIndexOf('.') + 1);
                                 string fp = ld.Rows[i]["printport"].ToString();
                                 // Colons in the port are replaced with "!mh!" because this value
                                 // becomes part of the remote file name (see
@@ -301,19 +301,19 @@ namespace RPC
                                 // FILE layout is port`user`size`type1`name, with "1" appended to
                                 // the paper type and no separator. Example:
                                 // "LPT1!mh!`admin`A4`page1`a.prn".
-                                string ss = fp + "`" + staticApp.Admin_Name + "`"
-                                            + fNN + "`" + fNNk + "1`" + fFF;
+                                string fileEntry = fp + "`" + staticApp.Admin_Name + "`"
+                                            + pageSize + "`" + pageType + "1`" + fileName;
                                 // The column named by the printer's pagetype value is set to 1, so
                                 // that value must be an existing FileLib column. fdate uses #...#
                                 // date delimiters around DateTime.Now in the current culture's
                                 // format.
                                 sql1 = "insert into filelib (fid,fname,ftype,fsize,fdir,ldir,updateok,printok,ftpdelok,locadelok,fdate,fport,fuser,FILE,"
-                                    + fNNk + ") values ('" + SqlText(ify) + "','" + SqlText(fFF) + "','" +
-                                    SqlText(fi[ds].Substring(fi[ds].LastIndexOf('.') + 1)) + "','" + SqlText(fNN) + "','"
+                                    + pageType + ") values ('" + SqlText(fid) + "','" + SqlText(fileName) + "','" +
+                                    SqlText(fi[ds].Substring(fi[ds].LastIndexOf('.') + 1)) + "','" + SqlText(pageSize) + "','"
                                     + SqlText(ld.Rows[i]["ftpDirname"].ToString()) + "','" + SqlText(ld.Rows[i]["dirname"].ToString())
                                     + "',0,0,0,0,#" +
                                     System.DateTime.Now.ToString() + "#,'" + SqlText(ld.Rows[i]["printport"].ToString()) + "','" +
-                                    SqlText(staticApp.Admin_Name) + "','" + SqlText(ss)
+                                    SqlText(staticApp.Admin_Name) + "','" + SqlText(fileEntry)
                                     + "',1)";
                                 if (staticData.RunSql(sql1) == false)
                                 {
@@ -404,30 +404,30 @@ namespace RPC
                 fn += "\\" + sr["fname"].ToString().Trim();
             }
 
-            string ff;
-            bool okk = false;
+            string remotePath;
+            bool ok = false;
             // The remote name is fdir/fid`FILE. That same name is checked first, and an existing
             // one is never overwritten; the row then stays not uploaded.
-            ff = sr["fdir"].ToString().Trim() +"/"+ fid + "`" + sr["FILE"].ToString().Trim();
+            remotePath = sr["fdir"].ToString().Trim() +"/"+ fid + "`" + sr["FILE"].ToString().Trim();
             if (staticFtp.HaveFile(sr["fdir"].ToString().Trim(), fid + "`" + sr["FILE"].ToString().Trim()))
             {
                 lvFileList.Items[fid].SubItems[8].Text = "重名不上传";
             }
             else
             {
-                if (staticFtp.LoadUpFileToFtp(fn, ff))
+                if (staticFtp.LoadUpFileToFtp(fn, remotePath))
                 {
                     // updateok is set only after the upload succeeds. If this update fails, the
                     // file is already on the server and the next attempt finds the name taken.
                     if (staticData.RunSql("Update FileLib Set updateok=1 where fid='" + SqlText(fid) + "'"))
                     {
-                        okk = true;
+                        ok = true;
                     }
                     else MessageBox.Show(staticData.LastErrorString, "修改状态错误");
                 }
                 else MessageBox.Show(staticFtp.LastErrorString, "上传错误");
             }
-            return okk;
+            return ok;
         }
 
         private void toolHandUpdate_Click(object sender, EventArgs e)

@@ -301,7 +301,7 @@ namespace RPC
         /// <returns></returns>
         internal static bool SaveFileListInDataBase(string onelist,string dir)
         {
-            string rc = "";
+            string sql = "";
             string[] a=onelist.Split('`');
             string fid = "";
             string ft = "";
@@ -325,9 +325,9 @@ namespace RPC
                             return isok;
                         }
                     }
-                    rc = @"insert into FileLIB (fid,fname,ftype,flong,fsize,fport,fuser,downok,printok,locadelok,ftpdelok,fdir,ldir,FILE,fdate,["+
+                    sql = @"insert into FileLIB (fid,fname,ftype,flong,fsize,fport,fuser,downok,printok,locadelok,ftpdelok,fdir,ldir,FILE,fdate,["+
                     @fdate+ @"])  Values (?,?,?,0,?,?,?,0,0,0,0,?,'FILEdir',?,?,?)";
-                    if (RunSql(rc,
+                    if (RunSql(sql,
                         fid,
                         a[4].Trim(),
                         ft,

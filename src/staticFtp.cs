@@ -74,10 +74,10 @@ namespace RPC
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                 StreamReader stream = new StreamReader(response.GetResponseStream(), System.Text.Encoding.Default);
-                string AAA = stream.ReadToEnd();
+                string listing = stream.ReadToEnd();
                 stream.Close();
                 response.Close();
-                _FtpState = (AAA.IndexOf(setfile) >= 0);
+                _FtpState = (listing.IndexOf(setfile) >= 0);
                 str = _FtpState ? "接通" : "未通"; 
             }
             catch(Exception err) {
@@ -100,11 +100,11 @@ namespace RPC
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                 StreamReader stream = new StreamReader(response.GetResponseStream(), System.Text.Encoding.Default);
-                string AAA = stream.ReadToEnd();
-                AAA = AAA.ToLower();
+                string listing = stream.ReadToEnd();
+                listing = listing.ToLower();
                 stream.Close(); response.Close();
-                Res = (AAA.IndexOf(setfile.ToLower()) >= 0);
-                if (!Res) LastErrorString = "没有找到配置文件!" + AAA;
+                Res = (listing.IndexOf(setfile.ToLower()) >= 0);
+                if (!Res) LastErrorString = "没有找到配置文件!" + listing;
             }
             catch (Exception err) { LastErrorString = err.ToString(); Res = false; }
                 staticApp.Runing = false;
@@ -115,7 +115,7 @@ namespace RPC
         #region 根据目录名得到ftp下文件带扩展名的前缀名xxxx|xxx|xxxx     internal string GetFileList(string dirname, string chars)
         internal static string GetFileList(string dirname, string chars)
         {
-            string AAA = "";
+            string result = "";
             staticApp.Runing = true;
             if (_FtpState)
             {
@@ -142,12 +142,12 @@ namespace RPC
                     }
                     stream.Close();
                     response.Close();
-                    AAA = list;
+                    result = list;
                 }
                 catch (Exception err) { LastErrorString = err.ToString(); }
             }
             staticApp.Runing = false;
-            return AAA;
+            return result;
         }
         #endregion
 
@@ -159,7 +159,7 @@ namespace RPC
         /// <returns>文件名xxxx.prt|xxxx.prn|</returns>
         internal static string GetFileList(string dirname)//FileList prt|prn|plt
         {
-            string AAA = "";
+            string result = "";
             staticApp.Runing = true;
             if (_FtpState)
             {
@@ -173,15 +173,15 @@ namespace RPC
                     StreamReader stream = new StreamReader(response.GetResponseStream(), System.Text.Encoding.Default);
                     string A = stream.ReadLine();
                     string list = "";
-                    string ccc = staticData.GetStartValue("FileListName");
-                    if (ccc == "") ccc = "prn|prt|plt";
-                    else ccc = ccc.ToLower();
+                    string types = staticData.GetStartValue("FileListName");
+                    if (types == "") types = "prn|prt|plt";
+                    else types = types.ToLower();
                     while (A != null)
                     {
                         A = A.Trim().ToLower();
                         if (A != "")
                         {
-                            if(A.Length >= 3 && ccc.IndexOf(A.Substring(A.Length-3))>=0)
+                            if(A.Length >= 3 && types.IndexOf(A.Substring(A.Length-3))>=0)
                             {
                                     list += A + "|";
                             }
@@ -190,12 +190,12 @@ namespace RPC
                     }
                     stream.Close();
                     response.Close();
-                    AAA = list;
+                    result = list;
                 }
                 catch (Exception err) { LastErrorString = err.ToString(); }
             }
             staticApp.Runing = false;
-            return AAA;
+            return result;
         }
         #endregion
 
@@ -209,7 +209,7 @@ namespace RPC
         internal static bool DownFileFromFtp(string filep, string ftpp)
         {
             string dir = _FtpUrl + ftpp;
-            bool aa = false;
+            bool Res = false;
             staticApp.Runing = false;
             try
             {
@@ -233,12 +233,12 @@ namespace RPC
                 ftpStream.Close();
                 outputStream.Close();
                 response.Close(); } }
-                aa = true;
+                Res = true;
             }
             catch (Exception err)
-            { LastErrorString = err.ToString(); aa = false; }
+            { LastErrorString = err.ToString(); Res = false; }
             staticApp.Runing = false;
-            return aa;
+            return Res;
         }
         #endregion
 
@@ -276,7 +276,7 @@ namespace RPC
         /// <returns>文件名dir1|dir2|dir3|dir4</returns>
         internal static string[] GetDirList()
         {
-            string AAA = "";
+            string result = "";
             staticApp.Runing=true;
             if (_FtpState)
             {
@@ -314,12 +314,12 @@ namespace RPC
                     }
                     stream.Close();
                     response.Close();
-                    AAA = list.ToUpper();
+                    result = list.ToUpper();
                 }
                 catch (Exception err) { LastErrorString = err.ToString(); }
             }
             staticApp.Runing = false;
-            return (AAA == "") ? null : AAA.Split('|');
+            return (result == "") ? null : result.Split('|');
         }
         #endregion
 
@@ -356,31 +356,31 @@ namespace RPC
         #region 测试用文件保存在本地和Ftp服务器上 internal bool SaveInitFileToFtpServerRootDir()
         internal static bool SaveInitFileToFtpServerRootDir()
         {
-            bool aa = false;            
-            string kk = FtpName+".belvenix";
-            string[] LL = staticData.RkA("Select * from FtpDirLib where look=1 and ftpName='" + FtpName.Replace("'", "''") + "'", "DirName");
+            bool Res = false;            
+            string testFile = FtpName+".belvenix";
+            string[] dirs = staticData.RkA("Select * from FtpDirLib where look=1 and ftpName='" + FtpName.Replace("'", "''") + "'", "DirName");
             string str;
-            if(LL!=null && LL.Length>0){
-               str = String.Join("`", LL);
+            if(dirs!=null && dirs.Length>0){
+               str = String.Join("`", dirs);
             }
             else  str="PrinterPrn`PrinterPrt`PrinterPlt";
-            staticFile.SaveTextFile(staticFile.AppPath + kk, str);
+            staticFile.SaveTextFile(staticFile.AppPath + testFile, str);
             string pfile = "belvenix." + FtpName;
-            string[] DD= staticData.RkA("Select port+'|'+name+'|'+pagesize as AAA from PrinterLib order by pagesize","AAA");
+            string[] printers= staticData.RkA("Select port+'|'+name+'|'+pagesize as AAA from PrinterLib order by pagesize","AAA");
             str = "";
-            if (DD != null && DD.Length > 0)
+            if (printers != null && printers.Length > 0)
             {
-                str = String.Join("`", DD);
+                str = String.Join("`", printers);
             }
             else str = "LPT1`未知`A4";
             staticFile.SaveTextFile(staticFile.AppPath + pfile, str);
-            if (LoadUpFileToFtp(staticFile.AppPath + kk, kk ))
+            if (LoadUpFileToFtp(staticFile.AppPath + testFile, testFile ))
                 if (LoadUpFileToFtp(staticFile.AppPath + pfile, pfile  ))
             {
-                aa = true;
-                staticData.RunSql("Update FtpLIB Set testFile='" + kk.Replace("'", "''") + "' where fname='" + FtpName.Replace("'", "''") + "'");
+                Res = true;
+                staticData.RunSql("Update FtpLIB Set testFile='" + testFile.Replace("'", "''") + "' where fname='" + FtpName.Replace("'", "''") + "'");
             }
-            return aa;
+            return Res;
         }
         #endregion
 
@@ -394,7 +394,7 @@ namespace RPC
         internal  static bool LoadUpFileToFtp(string filep, string ftpp)
         {
             string dir = _FtpUrl + ftpp;
-            bool aa = false;
+            bool Res = false;
             staticApp.Runing = false;
             try
             {
@@ -426,20 +426,20 @@ namespace RPC
 
                     fs.Close();
 
-                    aa = true;
+                    Res = true;
                 }
                 catch (Exception err)
                 {
-                    LastErrorString = err.ToString(); aa= false;
+                    LastErrorString = err.ToString(); Res= false;
                 }
                 finally { fs.Close(); }
             }
             catch (Exception err)
             {
-                LastErrorString = err.ToString(); aa= false;
+                LastErrorString = err.ToString(); Res= false;
             }
             staticApp.Runing = false;
-            return aa;
+            return Res;
         }
         #endregion
 
@@ -478,10 +478,10 @@ namespace RPC
                 Stream ftpStream = response.GetResponseStream();
                 byte[] buffer = new byte[2048];//ftp文件流
                 int readCount = ftpStream.Read(buffer, 0, 2048);
-                string ccc = System.Text.Encoding.Default.GetString(buffer,0,readCount);
+                string savedPass = System.Text.Encoding.Default.GetString(buffer,0,readCount);
                 ftpStream.Close();
                 response.Close();
-                if (ccc.Trim() == pass) Res = true;
+                if (savedPass.Trim() == pass) Res = true;
             }
             catch (Exception err)
             { LastErrorString = err.ToString(); Res = false; }
@@ -492,9 +492,9 @@ namespace RPC
         //判断是否存在该目录
         public static bool HaveDir(string dir)
         {
-           string[] DD= GetDirList();
-            if (DD == null) return false;
-            foreach (string a in DD)
+           string[] dirs= GetDirList();
+            if (dirs == null) return false;
+            foreach (string a in dirs)
             {
              if(a.Trim()==dir.Trim()) return true;   
             }
@@ -504,16 +504,16 @@ namespace RPC
         //判断该目录下是否存在该文件名
         internal static bool HaveFile(string fdir, string filen)
         {                        
-            bool TATA = false;
+            bool Res = false;
             string Sameoldfilelist = GetFileList(fdir);            
-            if (Sameoldfilelist == "") return TATA;
-            string[] ZZ= Sameoldfilelist.Split('|');            
-            foreach (string s in ZZ)
+            if (Sameoldfilelist == "") return Res;
+            string[] names= Sameoldfilelist.Split('|');            
+            foreach (string s in names)
             {
                 if (s == filen.ToLower())
-                { TATA = true; break; }
+                { Res = true; break; }
             }
-            return TATA;
+            return Res;
         }
     }
 }
